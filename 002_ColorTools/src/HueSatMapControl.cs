@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
 
-namespace ColorTools
+namespace DevelopersToolbox.WindowsControls
 {
 	/// <summary>
 	/// Map control of 0..240 hue across and 0..240 saturation upward, with a crosshair marker over
@@ -169,7 +169,7 @@ namespace ColorTools
 			SuspendLayout();
 			AutoScaleDimensions = new SizeF(6F, 13F);
 			AutoScaleMode = AutoScaleMode.Font;
-			BackgroundImage = Properties.Resources.HueSatMap;
+			BackgroundImage = ColorTools.Properties.Resources.HueSatMap;
 			BackgroundImageLayout = ImageLayout.None;
 			DoubleBuffered = true;
 			MaximumSize = new Size(175, 187);

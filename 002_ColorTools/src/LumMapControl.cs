@@ -5,8 +5,9 @@ using System.Windows.Forms;
 using System.Drawing.Design;
 using System.Reflection;
 using System.ComponentModel;
+using ColorTools;
 
-namespace ColorTools
+namespace DevelopersToolbox.WindowsControls
 {
     /// <summary>
     /// Vertical luminance slider: the map shows the current hue and saturation from luminance 240

@@ -1,5 +1,4 @@
 using System;
-using System.Idsoftware.Utilities;
 using System.Windows.Forms;
 
 namespace TimeTools
