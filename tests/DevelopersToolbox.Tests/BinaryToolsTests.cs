@@ -28,7 +28,7 @@ namespace DevelopersToolbox.Tests
             Assert.Equal(Color.Black, dec.ForeColor);
             Assert.Equal("5", dec.Text);
 
-            Toolbox.Raise(character, "OnKeyPress", new KeyPressEventArgs('A'));
+            Toolbox.Call(character, "OnKeyPress", new KeyPressEventArgs('A'));
             Assert.Equal("65", dec.Text);
             Assert.Equal("A", character.Text);
             Assert.Equal("1000001", binary.Text);

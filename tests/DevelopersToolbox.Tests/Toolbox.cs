@@ -49,12 +49,13 @@ namespace DevelopersToolbox.Tests
         }
 
         /// <summary>
-        /// Calls a control's protected On... event method, as a key press or a mouse move would.
+        /// Calls a control's protected method, as a key press, a mouse move or leaving a box
+        /// would.
         /// </summary>
-        public static void Raise(Control control, string method, EventArgs e)
+        public static void Call(Control control, string method, params object[] args)
         {
-            MethodInfo m = control.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { e.GetType() }, null);
-            m.Invoke(control, new object[] { e });
+            control.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
+                .First(m => m.Name == method && m.GetParameters().Length == args.Length).Invoke(control, args);
         }
 
         public static void Click(Control root, string name)
