@@ -35,6 +35,8 @@ namespace DevelopersToolbox.Tests
             IPage page = Plugins().SelectMany(p => p.Pages).First(p => p.Title == title);
             Control control = page.CreateControl();
             Form form = new Form();
+            form.StartPosition = FormStartPosition.Manual;
+            form.Location = new System.Drawing.Point(0, 0);
             form.ClientSize = control.Size;
             control.Dock = DockStyle.Fill;
             form.Controls.Add(control);
@@ -45,7 +47,7 @@ namespace DevelopersToolbox.Tests
 
         public static T Find<T>(Control root, string name) where T : Control
         {
-            return (T)root.Controls.Find(name, true).Single();
+            return root.Controls.Find(name, true).OfType<T>().First();
         }
 
         /// <summary>
