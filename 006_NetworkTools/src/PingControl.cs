@@ -154,7 +154,16 @@ namespace NetworkTools {
 					// drops that tick instead of stacking requests.
 					_ping.SendAsync(_hostName, null);
 				}
-				catch (Exception) {
+				catch (InvalidOperationException) {
+				}
+				catch (Exception x) {
+					// Mono throws here for a host that can't be found, where .NET completes the
+					// ping with the error; either way its error line is shown.
+					try {
+						BeginInvoke(new MethodInvoker(() => _results.Text += string.Format("{0}\n", x.Message)));
+					} catch (Exception) {
+						return;
+					}
 				}
 			}
 		}
