@@ -44,9 +44,13 @@ namespace TemplateTools
         {
             _fields.SuspendLayout();
             _fields.Controls.Clear();
-            _fields.RowCount = fields.Length;
+            _fields.RowStyles.Clear();
+            // The last row takes the space left, so the fields stay together at the top.
+            _fields.RowCount = fields.Length + 1;
             foreach (TemplateFieldDefinition field in fields)
             {
+                _fields.RowStyles.Add(new RowStyle(SizeType.AutoSize));
+
                 string value;
                 _fieldValues.TryGetValue(field.Name, out value);
 
@@ -64,6 +68,7 @@ namespace TemplateTools
                 _fields.Controls.Add(label);
                 _fields.Controls.Add(valueBox);
             }
+            _fields.RowStyles.Add(new RowStyle(SizeType.Percent, 100F));
             _fields.ResumeLayout();
         }
 
