@@ -40,6 +40,17 @@ namespace DevelopersToolbox
             }
         }
 
+        /// <summary>
+        /// Mono's text and combo boxes keep their own colour, so the page's colour (red for a
+        /// source that failed) is handed on to both.
+        /// </summary>
+        protected override void OnForeColorChanged(EventArgs e)
+        {
+            base.OnForeColorChanged(e);
+            _sourceText.ForeColor = ForeColor;
+            _sourceFileName.ForeColor = ForeColor;
+        }
+
         private void _sourceFileNameBrowse_Click(object sender, EventArgs e)
         {
             if (_sourceOpenFileDialog.ShowDialog(this) == DialogResult.OK)

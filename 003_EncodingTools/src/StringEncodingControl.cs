@@ -1,5 +1,6 @@
 using DevelopersToolbox;
 using System;
+using System.Drawing;
 
 namespace EncodingTools
 {
@@ -60,18 +61,35 @@ namespace EncodingTools
 
         private void _encode_Click(object sender, EventArgs e)
         {
-            byte[] output = SelectedEncoderItem.Encoder.Encode(_source.Data);
+            try
+            {
+                // A missing file throws from Data; the catch turns the source red and leaves
+                // the output as it was.
+                byte[] output = SelectedEncoderItem.Encoder.Encode(_source.Data);
 
-            _output.Data = output;
+                _output.Data = output;
+                _source.ForeColor = Color.Black;
+            }
+            catch
+            {
+                _source.ForeColor = Color.Red;
+            }
         }
 
         private void _decode_Click(object sender, EventArgs e)
         {
-            // Input that is not valid Base-64 text makes the decoder throw, and nothing here
-            // catches it.
-            byte[] output = SelectedEncoderItem.Encoder.Decode(_source.Data);
+            try
+            {
+                // Input that is not valid Base-64 text, or a missing file, throws.
+                byte[] output = SelectedEncoderItem.Encoder.Decode(_source.Data);
 
-            _output.Data = output;
+                _output.Data = output;
+                _source.ForeColor = Color.Black;
+            }
+            catch
+            {
+                _source.ForeColor = Color.Red;
+            }
         }
 
         protected override void Dispose(bool disposing)

@@ -41,6 +41,7 @@ namespace DevelopersToolbox
             this._pages.Name = "_pages";
             this._pages.Size = new System.Drawing.Size(504, 331);
             this._pages.TabIndex = 0;
+            this._pages.AfterCheck += new System.Windows.Forms.TreeViewEventHandler(this._pages_AfterCheck);
             // 
             // PluginOptions
             // 

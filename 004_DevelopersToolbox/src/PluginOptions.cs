@@ -15,7 +15,7 @@ namespace DevelopersToolbox
 
         /// <summary>
         /// Checks the saved pages; until a choice has been saved every page is checked, as the
-        /// main window then shows them all.
+        /// main window then shows them all. A plugin's row is checked when all its pages are.
         /// </summary>
         public void Initialize(Properties.Settings settings)
         {
@@ -24,6 +24,7 @@ namespace DevelopersToolbox
             foreach (IPlugin plugin in PluginLoader.Instance.GetPlugins())
             {
                 TreeNode pluginNode = _pages.Nodes.Add(plugin.Name);
+                bool allChecked = true;
                 foreach (IPage page in plugin.Pages)
                 {
                     SelectedPluginPage pluginPage = new SelectedPluginPage();
@@ -33,7 +34,9 @@ namespace DevelopersToolbox
                     TreeNode pageNode = pluginNode.Nodes.Add(page.Title);
                     pageNode.Tag = pluginPage;
                     pageNode.Checked = (selectedPages == null) || IsSelected(selectedPages, pluginPage);
+                    allChecked &= pageNode.Checked;
                 }
+                pluginNode.Checked = allChecked;
                 pluginNode.Expand();
             }
         }
@@ -55,6 +58,21 @@ namespace DevelopersToolbox
                 }
             }
             settings.SelectedPluginPages = selectedPages;
+        }
+
+        /// <summary>
+        /// A plugin's row checked or cleared by the user sets all its pages the same; rows set
+        /// here by code raise no action, so this does not run again for them.
+        /// </summary>
+        private void _pages_AfterCheck(object sender, TreeViewEventArgs e)
+        {
+            if (e.Action != TreeViewAction.Unknown)
+            {
+                foreach (TreeNode pageNode in e.Node.Nodes)
+                {
+                    pageNode.Checked = e.Node.Checked;
+                }
+            }
         }
 
         private static bool IsSelected(SelectedPluginPages selectedPages, SelectedPluginPage pluginPage)

@@ -33,6 +33,36 @@ namespace DevelopersToolbox.Tests
         }
 
         [Fact]
+        public void BadBase64OrAMissingFileTurnsTheSourceRedAndKeepsTheOutput()
+        {
+            Control page = Toolbox.ShowPage("Encoding");
+            Control source = Toolbox.Find<Control>(page, "_source");
+            TextBox sourceText = Toolbox.Find<TextBox>(page, "_sourceText");
+            TextBox output = Toolbox.Find<TextBox>(page, "_text");
+
+            sourceText.Text = "Man";
+            Toolbox.Click(page, "_encode");
+            sourceText.Text = "abc$";
+            Toolbox.Click(page, "_decode");
+            Assert.Equal(Color.Red, sourceText.ForeColor);
+            Assert.Equal("TWFu", output.Text);
+
+            Toolbox.Find<RadioButton>(page, "_sourceSelectFileName").Checked = true;
+            Toolbox.Find<ComboBox>(page, "_sourceFileName").Text = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            sourceText.Text = "Man";
+            Toolbox.Click(page, "_encode");
+            Assert.Equal(Color.Red, Toolbox.Find<ComboBox>(page, "_sourceFileName").ForeColor);
+            Assert.Equal("TWFu", output.Text);
+
+            Toolbox.Find<RadioButton>(page, "_sourceSelectText").Checked = true;
+            sourceText.Text = "T2s=";
+            Toolbox.Click(page, "_decode");
+            Assert.Equal("Ok", output.Text);
+            Assert.Equal(Color.Black, source.ForeColor);
+            Assert.Equal(Color.Black, sourceText.ForeColor);
+        }
+
+        [Fact]
         public void EditorTakesInputOnlyWhereAllowedAndMarksBadHexRed()
         {
             Control page = Toolbox.ShowPage("Encoding");

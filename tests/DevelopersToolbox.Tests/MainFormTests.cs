@@ -61,7 +61,7 @@ namespace DevelopersToolbox.Tests
         }
 
         [Fact]
-        public void OptionsLeavesOnlyTheCheckedPagesAndTheyShowAgainAfterARestart()
+        public void OptionsLeavesOnlyTheCheckedPagesAPluginsRowSetsItsPagesAndTheyShowAgainAfterARestart()
         {
             SelectedPages = null;
             MainForm form = Start();
@@ -75,22 +75,27 @@ namespace DevelopersToolbox.Tests
                 }
                 Application.Idle -= answer;
                 TreeView pages = Toolbox.Find<TreeView>(dialog, "_pages");
-                Assert.All(pages.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()), n => Assert.True(n.Checked));
+                Assert.All(pages.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>().Concat(new[] { n })), n => Assert.True(n.Checked));
                 foreach (TreeNode page in pages.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()))
                 {
-                    page.Checked = page.Text == "Ping" || page.Text == "XSL";
+                    page.Checked = page.Text == "Ping" || page.Text == "XSL" || page.Text == "Network Info";
                 }
+                TreeNode network = pages.Nodes.Cast<TreeNode>().Single(n => n.Text == "Network Tools");
+                pages.SelectedNode = network;
+                Toolbox.Call(pages, "OnKeyDown", new KeyEventArgs(Keys.Space));
+                Assert.False(network.Checked);
+                Assert.All(network.Nodes.Cast<TreeNode>(), n => Assert.False(n.Checked));
                 Toolbox.Click(dialog, "_ok");
             };
             Application.Idle += answer;
 
             ((ToolStripMenuItem)form.MainMenuStrip.Items["_file"]).DropDownItems["_options"].PerformClick();
 
-            Assert.Equal(new[] { "Ping", "XSL" }, Titles(form));
+            Assert.Equal(new[] { "XSL" }, Titles(form));
             form.Close();
             SettingsType.GetMethod("Reload").Invoke(Settings, null);
             form = Start();
-            Assert.Equal(new[] { "Ping", "XSL" }, Titles(form));
+            Assert.Equal(new[] { "XSL" }, Titles(form));
             form.Close();
         }
 

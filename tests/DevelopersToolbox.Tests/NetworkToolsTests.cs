@@ -8,12 +8,11 @@ namespace DevelopersToolbox.Tests
     public class NetworkToolsTests
     {
         [Fact]
-        public void NetworkInfoBuildsItsPageOnFirstShowAndOnRefresh()
+        public void NetworkInfoBuildsItsPageOnExecuteAndOnRefresh()
         {
             Control page = Toolbox.ShowPage("Network Info");
-            page.Refresh();
-            Toolbox.Click(page, "_refresh");
-            Assert.Equal("Refresh", Toolbox.Find<Button>(page, "_refresh").Text);
+            Assert.Null(Record.Exception(() => ((IExecutableTool)page).Execute()));
+            Assert.Null(Record.Exception(() => Toolbox.Click(page, "_refresh")));
         }
 
         [Fact]
