@@ -91,6 +91,7 @@ namespace BinaryTools
             if (disposing && (components != null))
             {
                 components.Dispose();
+                _charmap.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -125,9 +125,16 @@ namespace ColorTools
 
         private void _colorPreview_Paint(object sender, PaintEventArgs e)
         {
-            using (Brush b = new SolidBrush(Color.FromArgb(Red, Green, Blue)))
+            try
             {
-                e.Graphics.FillRectangle(b, 0, 0, _colorPreview.Width, _colorPreview.Height);
+                using (Brush b = new SolidBrush(Color.FromArgb(Red, Green, Blue)))
+                {
+                    e.Graphics.FillRectangle(b, 0, 0, _colorPreview.Width, _colorPreview.Height);
+                }
+            }
+            catch
+            {
+                // A cleared or mistyped box, such as 300, has no colour to show; it is red already.
             }
         }
 

@@ -80,20 +80,21 @@ namespace DevelopersToolbox.WindowsControls
 
 				e.Graphics.DrawImage(_crossHairsImage, rect, 0, 0, _crossHairsImage.Width, _crossHairsImage.Height,
 									 GraphicsUnit.Pixel, att);
+				att.Dispose();
 			}
 		}
 
 		/// <summary>
 		/// Inverse of the paint mapping; x = 87 gives hue 87*240/175 = 119, so integer truncation
-		/// may shift a value by one.
+		/// may shift a value by one. A point dragged past an edge is held at 0 or 240.
 		/// </summary>
 		private void GetHueSatFromHueSatMapXY(int x, int y, out int hue, out int sat)
 		{
 			// Convert X to Hue
-			hue = x * 240 / ClientSize.Width;
+			hue = Math.Max(0, Math.Min(240, x * 240 / ClientSize.Width));
 
 			// Convert Y to Sat
-			sat = (ClientSize.Height - y) * 240 / ClientSize.Height;
+			sat = Math.Max(0, Math.Min(240, (ClientSize.Height - y) * 240 / ClientSize.Height));
 		}
 
 		private void ProcessHueSatMapMouseMove(int x, int y)
@@ -111,9 +112,11 @@ namespace DevelopersToolbox.WindowsControls
 				_hue = hue;
 				_sat = sat;
 
-				// Raised with no null check, so a subscriber must be attached before the mouse is
-				// used.
-				HueSatChange(this, new HueSatChangeArgs(hue,sat));
+				EventHandler<HueSatChangeArgs> handler = HueSatChange;
+				if (handler != null)
+				{
+					handler(this, new HueSatChangeArgs(hue,sat));
+				}
 
 				Refresh();
 			}

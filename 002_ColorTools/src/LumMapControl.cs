@@ -84,6 +84,7 @@ namespace DevelopersToolbox.WindowsControls
 
             Rectangle target = new Rectangle(3, y, _lumPointerImage.Width, _lumPointerImage.Height);
             e.Graphics.DrawImage(_lumPointerImage, target, 0, 0, _lumPointerImage.Width, _lumPointerImage.Height, GraphicsUnit.Pixel, a);
+            a.Dispose();
         }
 
         private int GetLumMapYFromLum(int lum)
@@ -124,7 +125,8 @@ namespace DevelopersToolbox.WindowsControls
         /// </summary>
         private void ProcessLumMouseMove(int y)
         {
-            int lum = GetLumFromLumMapY(y);
+            // A drag above or below the map is held at 240 or 0.
+            int lum = Math.Max(0, Math.Min(240, GetLumFromLumMapY(y)));
             EventHandler<LumChangeEventArgs> handler = LumChange;
             if (handler != null)
             {

@@ -70,6 +70,7 @@ namespace ColorTools
 			// avoids 'holes' between pixels when rendered stretched.
 			g.InterpolationMode = InterpolationMode.NearestNeighbor;
 			g.DrawImage(_capture, rect, 0, 0, _capture.Width, _capture.Height, GraphicsUnit.Pixel, att);
+			att.Dispose();
 
 			using (Pen p = new Pen(Color.Black))
 			{
@@ -108,12 +109,14 @@ namespace ColorTools
 		// ColorFinder X/Y would be from the upper-left of the ColorFinderControl, which is 1/1 in captures.
 		private void ProcessColorFinderClickInCaptureCoords(int captureX, int captureY)
 		{
-			// Adds one to skip the undrawn border row and column; a click at the far right or
-			// bottom edge can index the border pixel.
+			// Adds one to skip the undrawn border row and column.
 			Color color = _capture.GetPixel(captureX + 1, captureY + 1);
 
-			// Raised with no null check, so a subscriber must be attached before clicking.
-			ColorSelected(this, new ColorSelectedEventArgs(color));
+			EventHandler<ColorSelectedEventArgs> handler = ColorSelected;
+			if (handler != null)
+			{
+				handler(this, new ColorSelectedEventArgs(color));
+			}
 		}
 
 		/// <summary>
@@ -125,8 +128,9 @@ namespace ColorTools
 			float cellWidth = (float) Width / (_capture.Width - 2);
 			float cellHeight = (float)Height / (_capture.Height - 2);
 
-			x = (int) (x / cellWidth);
-			y = (int) (y / cellHeight);
+			// A drag past the control's edge takes the nearest shown cell.
+			x = Math.Max(0, Math.Min(_capture.Width - 3, (int) (x / cellWidth)));
+			y = Math.Max(0, Math.Min(_capture.Height - 3, (int) (y / cellHeight)));
 
 			ProcessColorFinderClickInCaptureCoords(x, y);
 		}
@@ -135,7 +139,7 @@ namespace ColorTools
 
 		private void _colorFinder_MouseMove(object sender, MouseEventArgs e)
 		{
-			if (e.Button == MouseButtons.Left)
+			if (e.Button == MouseButtons.Left && _capture != null)
 			{
 				ProcessColorFinderClick(e.X, e.Y);
 			}
@@ -143,7 +147,7 @@ namespace ColorTools
 
 		private void _colorFinder_MouseDown(object sender, MouseEventArgs e)
 		{
-			if (e.Button == MouseButtons.Left)
+			if (e.Button == MouseButtons.Left && _capture != null)
 			{
 				ProcessColorFinderClick(e.X, e.Y);
 			}

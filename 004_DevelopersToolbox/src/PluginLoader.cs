@@ -63,9 +63,16 @@ namespace DevelopersToolbox
         {
             List<IPlugin> allKnownPlugins = new List<IPlugin>();
 
-            // LoadFrom throws on a file that is not a .NET assembly, and that exception is not
-            // caught here, so it stops the whole scan.
-            Assembly assembly = Assembly.LoadFrom(fileName);
+            Assembly assembly;
+            try
+            {
+                assembly = Assembly.LoadFrom(fileName);
+            }
+            catch (BadImageFormatException)
+            {
+                // A file that is not a .NET assembly, such as a native library, holds no plugins.
+                return allKnownPlugins.ToArray();
+            }
             Type[] allTypes = assembly.GetExportedTypes();
 
             foreach (Type type in allTypes)

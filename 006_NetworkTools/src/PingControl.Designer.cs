@@ -3,6 +3,9 @@ namespace NetworkTools {
 		private System.ComponentModel.IContainer components = null;
 
 		protected override void Dispose(bool disposing) {
+			if (disposing && _thread != null) {
+				Stop();
+			}
 			if (disposing && (components != null)) {
 				components.Dispose();
 			}

@@ -38,10 +38,11 @@ namespace NetworkTools {
 		private void _ping_PingCompleted(object sender, PingCompletedEventArgs e) {
 			try {
 				// PingCompleted can arrive off the UI thread, so results are marshalled onto it;
-				// if the handle is gone, BeginInvoke throws and the loop is stopped.
+				// if the handle is gone, BeginInvoke throws and the loop is told to stop.
 				BeginInvoke(new MethodInvoker(() => PingResultsReceived(e)));
 			} catch (Exception) {
-				Stop();
+				_stop = true;
+				_stopWaitHandle.Set();
 			}
 		}
 
@@ -82,11 +83,11 @@ namespace NetworkTools {
 				// Adjust the Y scale
 				_resultsGraph.MinY = 0;
 				// Starting from MinValue lets the first point always set the maximum; the +1 keeps
-				// MaxY above a flat run of equal times, including all-zero replies.
+				// MaxY above every point, including a flat run of all-zero replies.
 				_resultsGraph.MaxY = double.MinValue;
 
 				foreach (DataPoint lineDataItem in lineData) {
-					if (lineDataItem.Y > _resultsGraph.MaxY) _resultsGraph.MaxY = lineDataItem.Y + 1;
+					if (lineDataItem.Y + 1 > _resultsGraph.MaxY) _resultsGraph.MaxY = lineDataItem.Y + 1;
 				}
 
 				_resultsGraph.DataSets[0].DataPoints = lineData.ToArray();
@@ -97,7 +98,8 @@ namespace NetworkTools {
 		private string ReplyToString(PingReply reply) {
 			if (reply.Status == IPStatus.Success) {
 				// Options and Buffer are only read for successful replies; other statuses print
-				// just the status name.
+				// just the status name. An IPv6 reply has no Options, so no TTL.
+				if (reply.Options == null) return string.Format("Reply from {0}: bytes={1} time={2}ms", reply.Address, reply.Buffer.Length, reply.RoundtripTime);
 				return string.Format("Reply from {0}: bytes={1} time={2}ms TTL={3}", reply.Address, reply.Buffer.Length, reply.RoundtripTime, reply.Options.Ttl);
 			}
 			else {
@@ -134,6 +136,7 @@ namespace NetworkTools {
 			_pingButton.Text = "Stop";
 
 			_results.Text = "";
+			_resultsGraph.DataSets[0].DataPoints = new DataPoint[0];
 			_startTime = DateTime.Now;
 			_hostName = _address.Text;
 			_stop = false;

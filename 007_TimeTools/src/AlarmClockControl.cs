@@ -336,7 +336,17 @@ namespace TimeTools
                     _snooze.ForeColor = SystemColors.ControlText;
                     _off.Enabled = true;
                     _off.ForeColor = SystemColors.ControlText;
-                    _soundPlayer.PlayLooping();
+                    try
+                    {
+                        // Load reads the file now, so one deleted since it was chosen throws here
+                        // and not later off this thread; a file that is not a wave may throw on play.
+                        _soundPlayer.Load();
+                        _soundPlayer.PlayLooping();
+                    }
+                    catch
+                    {
+                        _soundLocation.ForeColor = Color.Red;
+                    }
 
                     // The pop-up is modeless, so ticks continue behind it. Its buttons call back
                     // into Snooze or Off.
@@ -432,16 +442,17 @@ namespace TimeTools
 
         private void _soundLocationBrowse_Click( object sender, EventArgs e )
         {
-            var dialog = new OpenFileDialog
+            using( var dialog = new OpenFileDialog
                 {
                     Filter = "Sound Files (*.wav)|*.wav|All Files (*.*)|*.*"
-                };
-
-            DialogResult result = dialog.ShowDialog( this );
-
-            if( result == DialogResult.OK )
+                } )
             {
-                _soundLocation.Text = dialog.FileName;
+                DialogResult result = dialog.ShowDialog( this );
+
+                if( result == DialogResult.OK )
+                {
+                    _soundLocation.Text = dialog.FileName;
+                }
             }
         }
     }

@@ -264,7 +264,7 @@ namespace TimeTools
         {
             try
             {
-                UpdateTime( Convert.ToDouble( _years.Text )*365*24*60*60*1000, true );
+                UpdateTime( Convert.ToDouble( _years.Text )*365*24*60*60*1000, _years );
                 _years.ForeColor = Color.Black;
             }
             catch
@@ -278,7 +278,7 @@ namespace TimeTools
             try
             {
                 // 1 month = 30*24*60*60*1000 = 2,592,000,000 ms.
-                UpdateTime( Convert.ToDouble( _months.Text )*30*24*60*60*1000, true );
+                UpdateTime( Convert.ToDouble( _months.Text )*30*24*60*60*1000, _months );
                 _months.ForeColor = Color.Black;
             }
             catch
@@ -291,7 +291,7 @@ namespace TimeTools
         {
             try
             {
-                UpdateTime( Convert.ToDouble( _weeks.Text )*7*24*60*60*1000, true );
+                UpdateTime( Convert.ToDouble( _weeks.Text )*7*24*60*60*1000, _weeks );
                 _weeks.ForeColor = Color.Black;
             }
             catch
@@ -304,7 +304,7 @@ namespace TimeTools
         {
             try
             {
-                UpdateTime( Convert.ToDouble( _days.Text )*24*60*60*1000, true );
+                UpdateTime( Convert.ToDouble( _days.Text )*24*60*60*1000, _days );
                 _days.ForeColor = Color.Black;
             }
             catch
@@ -317,7 +317,7 @@ namespace TimeTools
         {
             try
             {
-                UpdateTime( Convert.ToDouble( _hours.Text )*60*60*1000, true );
+                UpdateTime( Convert.ToDouble( _hours.Text )*60*60*1000, _hours );
                 _hours.ForeColor = Color.Black;
             }
             catch
@@ -330,7 +330,7 @@ namespace TimeTools
         {
             try
             {
-                UpdateTime( Convert.ToDouble( _minutes.Text )*60*1000, true );
+                UpdateTime( Convert.ToDouble( _minutes.Text )*60*1000, _minutes );
                 _minutes.ForeColor = Color.Black;
             }
             catch
@@ -343,7 +343,7 @@ namespace TimeTools
         {
             try
             {
-                UpdateTime( Convert.ToDouble( _seconds.Text )*1000, true );
+                UpdateTime( Convert.ToDouble( _seconds.Text )*1000, _seconds );
                 _seconds.ForeColor = Color.Black;
             }
             catch
@@ -356,7 +356,7 @@ namespace TimeTools
         {
             try
             {
-                UpdateTime( Convert.ToDouble( _milliseconds.Text ), true );
+                UpdateTime( Convert.ToDouble( _milliseconds.Text ), _milliseconds );
                 _milliseconds.ForeColor = Color.Black;
             }
             catch
@@ -370,9 +370,9 @@ namespace TimeTools
             try
             {
                 TimeSpan time = TimeSpan.Parse( _time.Text );
-                // The cast drops any sub-millisecond part. Passing false keeps the span text being
+                // The cast drops any sub-millisecond part. Passing _time keeps the span text being
                 // typed from being replaced.
-                UpdateTime( (Int64) time.TotalMilliseconds, false );
+                UpdateTime( (Int64) time.TotalMilliseconds, _time );
                 _time.ForeColor = Color.Black;
             }
             catch
@@ -381,7 +381,7 @@ namespace TimeTools
             }
         }
 
-        private void UpdateTime(Double millis, Boolean updateTime)
+        private void UpdateTime(Double millis, TextBox edited)
         {
             // Calls caused by the writes below return here without doing anything.
             if(!_inUpdateNumber)
@@ -390,18 +390,18 @@ namespace TimeTools
                 {
                     _inUpdateNumber = true;
 
-                    // The edited box is rewritten too; its handler runs but is ignored under the
-                    // flag.
-                    _milliseconds.Text = Convert.ToString( millis );
-                    _seconds.Text = Convert.ToString( millis/1000 );
-                    _minutes.Text = Convert.ToString( millis/60/1000 );
-                    _hours.Text = Convert.ToString( millis/60/60/1000 );
-                    _days.Text = Convert.ToString( millis/24/60/60/1000 );
-                    _weeks.Text = Convert.ToString( millis/7/24/60/60/1000 );
-                    _months.Text = Convert.ToString( millis/30/24/60/60/1000 );
-                    _years.Text = Convert.ToString( millis/365/24/60/60/1000 );
+                    // The edited box keeps its text, so a value being typed, such as "1.", is not
+                    // rewritten under the caret.
+                    if( edited != _milliseconds ) _milliseconds.Text = Convert.ToString( millis );
+                    if( edited != _seconds ) _seconds.Text = Convert.ToString( millis/1000 );
+                    if( edited != _minutes ) _minutes.Text = Convert.ToString( millis/60/1000 );
+                    if( edited != _hours ) _hours.Text = Convert.ToString( millis/60/60/1000 );
+                    if( edited != _days ) _days.Text = Convert.ToString( millis/24/60/60/1000 );
+                    if( edited != _weeks ) _weeks.Text = Convert.ToString( millis/7/24/60/60/1000 );
+                    if( edited != _months ) _months.Text = Convert.ToString( millis/30/24/60/60/1000 );
+                    if( edited != _years ) _years.Text = Convert.ToString( millis/365/24/60/60/1000 );
 
-                    if(updateTime)
+                    if( edited != _time )
                     {
                         // This is written last. A value too large for a TimeSpan throws here after
                         // the other boxes are already updated, and the caller turns its own box

@@ -46,9 +46,9 @@ namespace XmlTools
 				}
 				else
 				{
-					// Pasted text is encoded with the system code page, so characters outside it
-					// may not survive and an encoding declaration in the text may disagree.
-					data=Encoding.Default.GetBytes(_sourceXml.Text);
+					// Pasted text is encoded as UTF-8, the encoding the parser assumes without a
+					// declaration; a declaration of another encoding in the text may disagree.
+					data=Encoding.UTF8.GetBytes(_sourceXml.Text);
 				}
 				return data;
 			}

@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -43,6 +44,18 @@ namespace DevelopersToolbox.Tests
             off.PerformClick();
             Assert.False(enabled.Checked);
             Assert.False(off.Enabled);
+
+            // A sound file deleted after it was chosen turns its box red; the alarm still pops up.
+            TextBox sound = Toolbox.Find<TextBox>(page, "_soundLocation");
+            File.Copy("alarm_clock_1.wav", "gone.wav", true);
+            sound.Text = "gone.wav";
+            File.Delete("gone.wav");
+            time.Text = alarm.ToString("yyyy-MM-dd HH:mm:ss.fff");
+            enabled.Checked = true;
+            Assert.True(Toolbox.WaitFor(() => off.Enabled, 2500));
+            Assert.Equal(Color.Red, sound.ForeColor);
+            Assert.Single(Application.OpenForms.OfType<Form>(), f => f.Text == "Alarm" && f.Visible);
+            off.PerformClick();
         }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -40,6 +41,14 @@ namespace DevelopersToolbox.Tests
             html.Text = "#12";
             Assert.Equal(Color.Red, html.ForeColor);
             Assert.Equal(new[] { "0", "128", "255" }, Rgb(page));
+
+            // A cleared box leaves the preview to repaint without a colour.
+            Toolbox.Find<NumericUpDown>(page, "_red").Controls.OfType<TextBox>().First().Text = "";
+            PictureBox preview = Toolbox.Find<PictureBox>(page, "_colorPreview");
+            using (Graphics g = preview.CreateGraphics())
+            {
+                Assert.Null(Record.Exception(() => Toolbox.Call(preview, "OnPaint", new PaintEventArgs(g, preview.ClientRectangle))));
+            }
         }
 
         [Fact]
@@ -76,12 +85,19 @@ namespace DevelopersToolbox.Tests
             kinds.SelectedIndex = 0;
             Assert.Equal("#00FFFF\r\n0,255,255", Toolbox.Find<TextBox>(page, "_colorTheory2").Text);
             Assert.All(counts, c => Assert.InRange(c, 2, 6));
+
+            // Luminance 225: the lighter analogous colour stops at white.
+            Toolbox.Find<TextBox>(page, "_html").Text = "#FFE0E0";
+            kinds.SelectedIndex = kinds.Items.IndexOf("Analogous");
+            Assert.Equal("#FFFFFF\r\n255,255,255", Toolbox.Find<TextBox>(page, "_colorTheory4").Text);
         }
 
         [Fact]
         public void ColorFinderDragReadsTheScreenAndAZoomCellSelectsItsColor()
         {
             Control page = Toolbox.ShowPage("Colors");
+            Control zoom = Toolbox.Find<Control>(page, "_colorFinder");
+            Toolbox.Call(zoom, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 2, 2, 0));
             Form left = ColoredWindow(Color.FromArgb(18, 52, 86), 500);
             Form right = ColoredWindow(Color.FromArgb(200, 100, 50), 600);
             Toolbox.Pump(300);
@@ -95,8 +111,12 @@ namespace DevelopersToolbox.Tests
             // The zoom view shows 15 x 15 cells of 10 px; the top-left one is 7 px up and left of
             // the pointer, inside the left window.
             Toolbox.Call(page, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, pointer.X, pointer.Y, 0));
-            Toolbox.Call(Toolbox.Find<Control>(page, "_colorFinder"), "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 2, 2, 0));
+            Toolbox.Call(zoom, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 2, 2, 0));
             Assert.Equal(new[] { "18", "52", "86" }, Rgb(page));
+
+            // Dragged past the zoom view's edge, the nearest cell is taken: the top-right one.
+            Toolbox.Call(zoom, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, 1000, -40, 0));
+            Assert.Equal(new[] { "200", "100", "50" }, Rgb(page));
             left.Close();
             right.Close();
         }

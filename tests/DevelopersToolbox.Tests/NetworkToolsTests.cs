@@ -38,6 +38,7 @@ namespace DevelopersToolbox.Tests
             Assert.True(Toolbox.WaitFor(() => results.Text.Length > 0, 5000));
             ping.PerformClick();
             Assert.DoesNotContain("Reply from", results.Text);
+            Assert.Empty(graph.DataSets[0].DataPoints);
         }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using DevelopersToolbox;
 using Xunit;
@@ -20,6 +21,17 @@ namespace DevelopersToolbox.Tests
             Assert.Same(xsl, PluginLoader.Instance.GetPage(xml.GetType().AssemblyQualifiedName, xsl.Guid));
             Assert.Null(PluginLoader.Instance.GetPage(xml.GetType().AssemblyQualifiedName, Guid.NewGuid()));
             Assert.Null(PluginLoader.Instance.GetPage("Gone.GonePlugin, GoneTools", xsl.Guid));
+
+            // A DLL that is not a .NET assembly, such as a native library, is passed over.
+            File.WriteAllText("native.dll", "not an assembly");
+            try
+            {
+                Assert.Equal(plugins.Length, Toolbox.Plugins().Length);
+            }
+            finally
+            {
+                File.Delete("native.dll");
+            }
         }
     }
 }

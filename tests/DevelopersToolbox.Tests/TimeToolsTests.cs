@@ -32,6 +32,11 @@ namespace DevelopersToolbox.Tests
             Assert.Equal("2.5", hours.Text);
             time.Text = "not a span";
             Assert.Equal(Color.Red, time.ForeColor);
+
+            // The box being typed in keeps its text.
+            hours.Text = "1.";
+            Assert.Equal("1.", hours.Text);
+            Assert.Equal("60", Toolbox.Find<TextBox>(page, "_minutes").Text);
         }
 
         [Fact]

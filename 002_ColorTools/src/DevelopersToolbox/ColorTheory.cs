@@ -86,10 +86,9 @@ namespace DevelopersToolbox
             // one lighter
             hue = color.Hue;
             sat = color.Sat;
-            // Luminance is not clamped here, so a base luminance above 192 passes a value over 240
-            // to FromHLS.
+            // A base luminance above 192 would pass a value over 240, so it is held at 240.
             lum = color.Lum + 48;
-            while (sat < 0) sat = 0;
+            if (lum > 240) lum = 240;
             list.Add(DevColor.FromHLS(hue, sat, lum));
 
             // a tint
