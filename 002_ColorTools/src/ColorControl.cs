@@ -259,13 +259,27 @@ namespace ColorTools
             _hue.Text = e.Hue.ToString();
             _sat.Text = e.Sat.ToString();
             // Reads lum from its box, so only hue and saturation come from the map event.
-            SetColorHSL(Hue, Sat, Lum);
+            try
+            {
+                SetColorHSL(Hue, Sat, Lum);
+            }
+            catch
+            {
+                _lum.ForeColor = Color.Red;
+            }
         }
 
         private void _lumMap_LumChange(object sender, LumChangeEventArgs e)
         {
             _lum.Text = e.Lum.ToString();
-            SetColorHSL(Hue, Sat, Lum);
+            try
+            {
+                SetColorHSL(Hue, Sat, Lum);
+            }
+            catch
+            {
+                // A cleared or mistyped hue or saturation box leaves the colour as it was.
+            }
         }
 
         private void _colorFinder_ColorSelected(object sender, ColorSelectedEventArgs e)
@@ -277,7 +291,14 @@ namespace ColorTools
         }
         private void _colorTheoryType_SelectedIndexChanged(object sender, EventArgs e)
         {
-            UpdateColorTheory();
+            try
+            {
+                UpdateColorTheory();
+            }
+            catch
+            {
+                // A cleared or mistyped RGB box, red already, leaves the suggestions as they were.
+            }
         }
         #endregion
 

@@ -17,6 +17,14 @@ namespace DevelopersToolbox.Tests
             Toolbox.Call(box, "ValidateEditText");
         }
 
+        /// <summary>
+        /// Empties a spin box's text as a user's Backspace does, before the box is left.
+        /// </summary>
+        private static void Clear(Control page, string name)
+        {
+            Toolbox.Find<NumericUpDown>(page, name).Controls.OfType<TextBox>().First().Text = "";
+        }
+
         private static string[] Rgb(Control page)
         {
             return new[] { Toolbox.Find<NumericUpDown>(page, "_red").Text, Toolbox.Find<NumericUpDown>(page, "_green").Text, Toolbox.Find<NumericUpDown>(page, "_blue").Text };
@@ -43,7 +51,7 @@ namespace DevelopersToolbox.Tests
             Assert.Equal(new[] { "0", "128", "255" }, Rgb(page));
 
             // A cleared box leaves the preview to repaint without a colour.
-            Toolbox.Find<NumericUpDown>(page, "_red").Controls.OfType<TextBox>().First().Text = "";
+            Clear(page, "_red");
             PictureBox preview = Toolbox.Find<PictureBox>(page, "_colorPreview");
             using (Graphics g = preview.CreateGraphics())
             {
@@ -89,6 +97,14 @@ namespace DevelopersToolbox.Tests
             // Luminance 225: the lighter analogous colour stops at white.
             Toolbox.Find<TextBox>(page, "_html").Text = "#FFE0E0";
             kinds.SelectedIndex = kinds.Items.IndexOf("Analogous");
+            Assert.Equal("#FFFFFF\r\n255,255,255", Toolbox.Find<TextBox>(page, "_colorTheory4").Text);
+
+            // With a box cleared, a map click or another kind changes nothing.
+            Clear(page, "_lum");
+            Toolbox.Call(Toolbox.Find<Control>(page, "_hueSatMap"), "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 87, 47, 0));
+            Assert.Equal(Color.Red, Toolbox.Find<NumericUpDown>(page, "_lum").ForeColor);
+            Clear(page, "_red");
+            kinds.SelectedIndex = 0;
             Assert.Equal("#FFFFFF\r\n255,255,255", Toolbox.Find<TextBox>(page, "_colorTheory4").Text);
         }
 
