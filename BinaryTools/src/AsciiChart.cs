@@ -44,11 +44,11 @@ namespace BinaryTools
             for (int i = 0; i < 255; i++)
             {
                 string decimalNumber = String.Format("{0}", i);
-                string hexidecimalNumber = String.Format("0x{0:X2}", i);
+                string hexadecimalNumber = String.Format("0x{0:X2}", i);
                 // Octal gets a leading 0. For example, 8 gives "010".
                 string octalNumber = String.Format("0{0}", Convert.ToString(i, 8));
                 string name = (i < NAMES.Length ? NAMES[i] : "");
-                string imageKey = hexidecimalNumber;
+                string imageKey = hexadecimalNumber;
 
                 this._asciiImage.Images.Add(imageKey, GetImage(i));
 
@@ -57,7 +57,7 @@ namespace BinaryTools
                 ListViewItem item = this._asciiChart.Items.Add("", imageKey);
 
                 item.SubItems.Add(decimalNumber);
-                item.SubItems.Add(hexidecimalNumber);
+                item.SubItems.Add(hexadecimalNumber);
                 item.SubItems.Add(octalNumber);
                 item.SubItems.Add(name);
             }

@@ -159,16 +159,16 @@ namespace ColorTools
                 int y = point.Y - 8;
                 // Grabs a 17x17 desktop block whose top-left is 8 pixels up and left of the
                 // cursor, so the cursor pixel sits at the block's centre (8,8).
-                int HDC = User32.GetWindowDC(User32.GetDesktopWindow());
-                int hMemDC = GDI32.CreateCompatibleDC(HDC);
-                int hBitmap = GDI32.CreateCompatibleBitmap(HDC, 17, 17);
+                int hDC = User32.GetWindowDC(User32.GetDesktopWindow());
+                int hMemDC = GDI32.CreateCompatibleDC(hDC);
+                int hBitmap = GDI32.CreateCompatibleBitmap(hDC, 17, 17);
                 GDI32.SelectObject(hMemDC, hBitmap);
-                GDI32.BitBlt(hMemDC, 0, 0, 17, 17, HDC, x, y, _srcCopy);
+                GDI32.BitBlt(hMemDC, 0, 0, 17, 17, hDC, x, y, _srcCopy);
                 _colorFinder.SetImage(Image.FromHbitmap(new IntPtr(hBitmap)));
                 // The desktop DC, memory DC and bitmap are freed on every move; this runs only
                 // after the copy has been handed to the zoom view, because Image.FromHbitmap makes
                 // its own copy first.
-                User32.ReleaseDC(User32.GetDesktopWindow(), HDC);
+                User32.ReleaseDC(User32.GetDesktopWindow(), hDC);
                 GDI32.DeleteDC(hMemDC);
                 GDI32.DeleteObject(hBitmap);
                 // Reads position (7,7) of the zoom view's image, so the colour shown comes from
@@ -185,32 +185,32 @@ namespace ColorTools
         }
 
         /// <summary>
-        /// Only one of these labels matches a string in the drop-down list; for any other text the
-        /// six suggestion boxes keep their previous contents.
+        /// Each label is an entry of the drop-down list; for any other text the six suggestion
+        /// boxes keep their previous contents.
         /// </summary>
         private void UpdateColorTheory()
         {
-            IList<DevColor> colorThery = null;
+            IList<DevColor> colorTheory = null;
             DevColor color = DevColor.FromRGB(Red, Green, Blue);
             switch (_colorTheoryType.Text)
             {
-                case "Compimentary" : colorThery = ColorTheory.Compimentary(color); break;
-                case "Monocromatic": colorThery = ColorTheory.Monocromatic(color); break;
-                case "Analogous": colorThery = ColorTheory.Analogous(color); break;
-                case "Triadic": colorThery = ColorTheory.Triadic(color); break;
-                case "Tetradic": colorThery = ColorTheory.Tetradic(color); break;
-                case "Split Complimentary": colorThery = ColorTheory.SplitComplimentary(color); break;
+                case "Compimentary" : colorTheory = ColorTheory.Compimentary(color); break;
+                case "Monocromatic": colorTheory = ColorTheory.Monocromatic(color); break;
+                case "Analogous": colorTheory = ColorTheory.Analogous(color); break;
+                case "Triadic": colorTheory = ColorTheory.Triadic(color); break;
+                case "Tetradic": colorTheory = ColorTheory.Tetradic(color); break;
+                case "Split Complimentary": colorTheory = ColorTheory.SplitComplimentary(color); break;
             }
-            if (colorThery != null)
+            if (colorTheory != null)
             {
                 // Up to six suggestions are shown; any box without a matching entry is cleared to
                 // white.
-                SetColorTheory(_colorTheory1, colorThery.Count >= 1 ? colorThery[0] : null);
-                SetColorTheory(_colorTheory2, colorThery.Count >= 2 ? colorThery[1] : null);
-                SetColorTheory(_colorTheory3, colorThery.Count >= 3 ? colorThery[2] : null);
-                SetColorTheory(_colorTheory4, colorThery.Count >= 4 ? colorThery[3] : null);
-                SetColorTheory(_colorTheory5, colorThery.Count >= 5 ? colorThery[4] : null);
-                SetColorTheory(_colorTheory6, colorThery.Count >= 6 ? colorThery[5] : null);
+                SetColorTheory(_colorTheory1, colorTheory.Count >= 1 ? colorTheory[0] : null);
+                SetColorTheory(_colorTheory2, colorTheory.Count >= 2 ? colorTheory[1] : null);
+                SetColorTheory(_colorTheory3, colorTheory.Count >= 3 ? colorTheory[2] : null);
+                SetColorTheory(_colorTheory4, colorTheory.Count >= 4 ? colorTheory[3] : null);
+                SetColorTheory(_colorTheory5, colorTheory.Count >= 5 ? colorTheory[4] : null);
+                SetColorTheory(_colorTheory6, colorTheory.Count >= 6 ? colorTheory[5] : null);
             }
         }
 

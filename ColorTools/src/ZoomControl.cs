@@ -44,8 +44,8 @@ namespace ColorTools
 			Name = "ZoomControl";
 			Size = new Size(226, 192);
 			Paint += new PaintEventHandler(ZoomControl_Paint);
-			MouseMove += new MouseEventHandler(_colorFinder_MouseMove);
-			MouseDown += new MouseEventHandler(_colorFinder_MouseDown);
+			MouseMove += new MouseEventHandler(ZoomControl_MouseMove);
+			MouseDown += new MouseEventHandler(ZoomControl_MouseDown);
 			ResumeLayout(false);
 		}
 
@@ -137,7 +137,7 @@ namespace ColorTools
 
 		#endregion
 
-		private void _colorFinder_MouseMove(object sender, MouseEventArgs e)
+		private void ZoomControl_MouseMove(object sender, MouseEventArgs e)
 		{
 			if (e.Button == MouseButtons.Left && _capture != null)
 			{
@@ -145,7 +145,7 @@ namespace ColorTools
 			}
 		}
 
-		private void _colorFinder_MouseDown(object sender, MouseEventArgs e)
+		private void ZoomControl_MouseDown(object sender, MouseEventArgs e)
 		{
 			if (e.Button == MouseButtons.Left && _capture != null)
 			{

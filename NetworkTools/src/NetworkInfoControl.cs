@@ -58,7 +58,7 @@ namespace NetworkTools {
 				// "1.5Gb".
 				text.AppendLine(string.Format("  <tr><th>Type:</th><td>{0} {1}</td></tr>", networkInterface.NetworkInterfaceType, SpeedToString(networkInterface.Speed)));
 				text.AppendLine(string.Format("  <tr><th>Status:</th><td>{0}</td></tr>", networkInterface.OperationalStatus));
-				text.AppendLine(string.Format("  <tr><th>MAC:</th><td>{0}</td></tr>", PhysicalAddresstoString(networkInterface.GetPhysicalAddress())));
+				text.AppendLine(string.Format("  <tr><th>MAC:</th><td>{0}</td></tr>", PhysicalAddressToString(networkInterface.GetPhysicalAddress())));
 				// Each address list ends with a line break per entry, so an empty list leaves an
 				// empty cell.
 				text.AppendLine(string.Format("  <tr><th>IP Addresses:</th><td>{0}</td></tr>", IpAddressToString(properties.UnicastAddresses)));
@@ -74,7 +74,7 @@ namespace NetworkTools {
 			_info.DocumentText = text.ToString();
 		}
 
-		private object IpAddressToString(System.Collections.Generic.IEnumerable<IPAddress> addresses) {
+		private string IpAddressToString(System.Collections.Generic.IEnumerable<IPAddress> addresses) {
 			var buf = new StringBuilder();
 			foreach (IPAddress address in addresses) {
 				buf.AppendLine(string.Format("{0}<br/>", address));
@@ -82,7 +82,7 @@ namespace NetworkTools {
 			return buf.ToString();
 		}
 
-		private object IpAddressToString(System.Collections.Generic.IEnumerable<GatewayIPAddressInformation> addresses) {
+		private string IpAddressToString(System.Collections.Generic.IEnumerable<GatewayIPAddressInformation> addresses) {
 			var buf = new StringBuilder();
 			foreach (GatewayIPAddressInformation address in addresses) {
 				buf.AppendLine(string.Format("{0}<br/>", address.Address));
@@ -98,7 +98,7 @@ namespace NetworkTools {
 			return buf.ToString();
 		}
 
-		private string PhysicalAddresstoString(PhysicalAddress address) {
+		private string PhysicalAddressToString(PhysicalAddress address) {
 			var buf = new StringBuilder();
 			bool first = true;
 			// An adapter without a physical address yields no bytes and an empty MAC cell.

@@ -43,7 +43,7 @@ namespace NetworkTools {
 			this._pingButton.TabIndex = 1;
 			this._pingButton.Text = "Ping";
 			this._pingButton.UseVisualStyleBackColor = true;
-			this._pingButton.Click += new System.EventHandler(this._ping_Click);
+			this._pingButton.Click += new System.EventHandler(this._pingButton_Click);
 			// 
 			// groupBox1
 			// 

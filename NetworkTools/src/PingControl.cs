@@ -107,7 +107,7 @@ namespace NetworkTools {
 			}
 		}
 
-		private void _ping_Click(object sender, EventArgs e) {
+		private void _pingButton_Click(object sender, EventArgs e) {
 			if (_thread != null) {
 				Stop();
 			}

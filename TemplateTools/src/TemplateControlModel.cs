@@ -136,10 +136,10 @@ namespace TemplateTools
 
         public string Render(string template, string value)
         {
-            var t1 = template.Substring(0, this.StartLocation);
+            var beforeField = template.Substring(0, this.StartLocation);
             // The extra 1 skips the closing '}', which Length does not include.
-            var tEnd = template.Substring(this.StartLocation + this.Length + 1);
-            return t1 + value + tEnd;
+            var afterField = template.Substring(this.StartLocation + this.Length + 1);
+            return beforeField + value + afterField;
         }
     }
 }

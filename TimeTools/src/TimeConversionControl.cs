@@ -33,7 +33,7 @@ namespace TimeTools
         /// Set while UpdateTime writes the boxes. Each write fires that box's TextChanged, which
         /// would otherwise call UpdateTime again and recurse.
         /// </summary>
-        private Boolean _inUpdateNumber;
+        private Boolean _inUpdateTime;
         private IContainer components = null;
 
         public TimeConversionControl()
@@ -384,11 +384,11 @@ namespace TimeTools
         private void UpdateTime(Double millis, TextBox edited)
         {
             // Calls caused by the writes below return here without doing anything.
-            if(!_inUpdateNumber)
+            if(!_inUpdateTime)
             {
                 try
                 {
-                    _inUpdateNumber = true;
+                    _inUpdateTime = true;
 
                     // The edited box keeps its text, so a value being typed, such as "1.", is not
                     // rewritten under the caret.
@@ -414,7 +414,7 @@ namespace TimeTools
                 {
                     // Cleared in finally so an exception cannot leave every box ignored from then
                     // on.
-                    _inUpdateNumber = false;
+                    _inUpdateTime = false;
                 }
             }
         }
