@@ -350,9 +350,9 @@ namespace ColorTools
                 try
                 {
                     _isUpdating = true;
-                    if ((red < 0) || (red > 255)) throw new Exception("Number out of range.");
-                    if ((green < 0) || (green > 255)) throw new Exception("Number out of range.");
-                    if ((blue < 0) || (blue > 255)) throw new Exception("Number out of range.");
+                    if ((red < 0) || (red > DevColor.RGBMAX)) throw new Exception("Number out of range.");
+                    if ((green < 0) || (green > DevColor.RGBMAX)) throw new Exception("Number out of range.");
+                    if ((blue < 0) || (blue > DevColor.RGBMAX)) throw new Exception("Number out of range.");
 
                     DevColor color = DevColor.FromRGB(red, green, blue);
                     _hue.Text = color.Hue.ToString();
@@ -379,9 +379,9 @@ namespace ColorTools
                 try
                 {
                     _isUpdating = true;
-                    if ((hue < 0) || (hue > 240)) throw new Exception("Number out of range.");
-                    if ((sat < 0) || (sat > 240)) throw new Exception("Number out of range.");
-                    if ((lum < 0) || (lum > 240)) throw new Exception("Number out of range.");
+                    if ((hue < 0) || (hue > DevColor.HLSMAX)) throw new Exception("Number out of range.");
+                    if ((sat < 0) || (sat > DevColor.HLSMAX)) throw new Exception("Number out of range.");
+                    if ((lum < 0) || (lum > DevColor.HLSMAX)) throw new Exception("Number out of range.");
 
                     DevColor color = DevColor.FromHLS(hue, sat, lum);
                     _red.Text = color.Red.ToString();

@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
+using ColorTools;
 
 namespace DevelopersToolbox.WindowsControls
 {
@@ -64,10 +65,10 @@ namespace DevelopersToolbox.WindowsControls
 				att.SetColorKey(Color.White, Color.White);
 
 				// Convert HueSat to X/Y on our view.
-				int x = Hue * ClientSize.Width / 240;
+				int x = Hue * ClientSize.Width / DevColor.HLSMAX;
 				// Integer math on a 175x187 client: hue 120 gives x = 120*175/240 = 87, sat 240
 				// gives y = 187, flipped to 0 at the top.
-				int y = Sat * ClientSize.Height / 240;
+				int y = Sat * ClientSize.Height / DevColor.HLSMAX;
 
 				// Flip Y
 				y = ClientSize.Height - y;
@@ -91,10 +92,10 @@ namespace DevelopersToolbox.WindowsControls
 		private void GetHueSatFromHueSatMapXY(int x, int y, out int hue, out int sat)
 		{
 			// Convert X to Hue
-			hue = Math.Max(0, Math.Min(240, x * 240 / ClientSize.Width));
+			hue = Math.Max(0, Math.Min(DevColor.HLSMAX, x * DevColor.HLSMAX / ClientSize.Width));
 
 			// Convert Y to Sat
-			sat = Math.Max(0, Math.Min(240, (ClientSize.Height - y) * 240 / ClientSize.Height));
+			sat = Math.Max(0, Math.Min(DevColor.HLSMAX, (ClientSize.Height - y) * DevColor.HLSMAX / ClientSize.Height));
 		}
 
 		private void ProcessHueSatMapMouseMove(int x, int y)

@@ -91,14 +91,14 @@ namespace DevelopersToolbox.WindowsControls
         {
             // Inverse of GetLumFromLumMapY: with a client height of 185, luminance 120 gives 185 -
             // 92 = 93.
-            return _lumMap.ClientSize.Height - lum * _lumMap.ClientSize.Height / 240;
+            return _lumMap.ClientSize.Height - lum * _lumMap.ClientSize.Height / DevColor.HLSMAX;
         }
 
         private int GetLumFromLumMapY(int y)
         {
             // y of 0 gives 240 and y equal to the height gives 0; points above or below the box
             // give values outside 0-240.
-            return (_lumMap.ClientSize.Height - y) * 240 / _lumMap.ClientSize.Height;
+            return (_lumMap.ClientSize.Height - y) * DevColor.HLSMAX / _lumMap.ClientSize.Height;
         }
 
         private void _lumPointerTrack_MouseMove(object sender, MouseEventArgs e)
@@ -126,7 +126,7 @@ namespace DevelopersToolbox.WindowsControls
         private void ProcessLumMouseMove(int y)
         {
             // A drag above or below the map is held at 240 or 0.
-            int lum = Math.Max(0, Math.Min(240, GetLumFromLumMapY(y)));
+            int lum = Math.Max(0, Math.Min(DevColor.HLSMAX, GetLumFromLumMapY(y)));
             EventHandler<LumChangeEventArgs> handler = LumChange;
             if (handler != null)
             {

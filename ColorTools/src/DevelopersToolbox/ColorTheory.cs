@@ -21,7 +21,7 @@ namespace DevelopersToolbox
 
             // add complimentary,  add 120 to , calc it manually
             int hue = color.Hue + 120;
-            while (hue > 240) hue -= 240;
+            while (hue > DevColor.HLSMAX) hue -= DevColor.HLSMAX;
 
             // Wrapping only above 240 keeps 240 itself, so a hue of 120 yields 240 rather than 0;
             // both name the same point on the 0-240 scale.
@@ -48,7 +48,7 @@ namespace DevelopersToolbox
             sat = color.Sat;
             lum = color.Lum + 72;
             // A base luminance of 200 plus 72 would reach 272, so it is held at 240.
-            if (lum > 240) lum = 240;
+            if (lum > DevColor.HLSMAX) lum = DevColor.HLSMAX;
             list.Add(DevColor.FromHLS(hue, sat, lum));
 
             // a tint
@@ -57,7 +57,7 @@ namespace DevelopersToolbox
             // luminance, so the +68 shift has no visible effect.
             sat = 0;
             lum = color.Lum;
-            if (hue > 240) hue -= 240;
+            if (hue > DevColor.HLSMAX) hue -= DevColor.HLSMAX;
             list.Add(DevColor.FromHLS(hue, sat, lum));
 
             return list;
@@ -74,13 +74,13 @@ namespace DevelopersToolbox
             int hue = color.Hue - 13;
             int sat = color.Sat;
             int lum = color.Lum;
-            if (hue < 0) hue += 240;
+            if (hue < 0) hue += DevColor.HLSMAX;
             list.Add(DevColor.FromHLS(hue, sat, lum));         
 
             hue = color.Hue + 13;
             sat = color.Sat;
             lum = color.Lum;
-            while (hue > 240) hue -= 240;
+            while (hue > DevColor.HLSMAX) hue -= DevColor.HLSMAX;
             list.Add(DevColor.FromHLS(hue, sat, lum));
 
             // one lighter
@@ -88,14 +88,14 @@ namespace DevelopersToolbox
             sat = color.Sat;
             // A base luminance above 192 would pass a value over 240, so it is held at 240.
             lum = color.Lum + 48;
-            if (lum > 240) lum = 240;
+            if (lum > DevColor.HLSMAX) lum = DevColor.HLSMAX;
             list.Add(DevColor.FromHLS(hue, sat, lum));
 
             // a tint
             hue = color.Hue + 68;
             sat = 0;
             lum = color.Lum;
-            if (hue > 240) hue -= 240;
+            if (hue > DevColor.HLSMAX) hue -= DevColor.HLSMAX;
             list.Add(DevColor.FromHLS(hue, sat, lum));
             
             return list;
@@ -112,13 +112,13 @@ namespace DevelopersToolbox
             int hue = color.Hue + 80;
             int sat = color.Sat;
             int lum = color.Lum;
-            if (hue > 240) hue -= 240;
+            if (hue > DevColor.HLSMAX) hue -= DevColor.HLSMAX;
             list.Add(DevColor.FromHLS(hue, sat, lum));
 
             hue = color.Hue + 160;
             sat = color.Sat;
             lum = color.Lum;
-            if (hue > 240) hue -= 240;
+            if (hue > DevColor.HLSMAX) hue -= DevColor.HLSMAX;
             list.Add(DevColor.FromHLS(hue, sat, lum));
 
             return list;
@@ -134,19 +134,19 @@ namespace DevelopersToolbox
             int hue = color.Hue + 61;
             int sat = color.Sat;
             int lum = color.Lum;
-            if (hue > 240) hue -= 240;
+            if (hue > DevColor.HLSMAX) hue -= DevColor.HLSMAX;
             list.Add(DevColor.FromHLS(hue, sat, lum));
 
             hue = color.Hue + 122;
             sat = color.Sat;
             lum = color.Lum;
-            if (hue > 240) hue -= 240;
+            if (hue > DevColor.HLSMAX) hue -= DevColor.HLSMAX;
             list.Add(DevColor.FromHLS(hue, sat, lum));
 
             hue = color.Hue + 183;
             sat = color.Sat;
             lum = color.Lum;
-            if (hue > 240) hue -= 240;
+            if (hue > DevColor.HLSMAX) hue -= DevColor.HLSMAX;
             list.Add(DevColor.FromHLS(hue, sat, lum));           
 
 
@@ -164,27 +164,27 @@ namespace DevelopersToolbox
             int hue = color.Hue + 13;
             int sat = color.Sat;
             int lum = color.Lum;
-            if (hue > 240) hue -= 240;
+            if (hue > DevColor.HLSMAX) hue -= DevColor.HLSMAX;
             list.Add(DevColor.FromHLS(hue, sat, lum));
 
             hue = color.Hue + 100;
             sat = color.Sat;
             lum = color.Lum;
-            if (hue > 240) hue -= 240;
+            if (hue > DevColor.HLSMAX) hue -= DevColor.HLSMAX;
             list.Add(DevColor.FromHLS(hue, sat, lum));
 
             // 100 units each side of the base hue; a hue of 30 gives -70, wrapped to 170.
             hue = color.Hue - 100;
             sat = color.Sat;
             lum = color.Lum;
-            if (hue < 0) hue += 240;
+            if (hue < 0) hue += DevColor.HLSMAX;
             list.Add(DevColor.FromHLS(hue, sat, lum));
 
             // do a tint
             hue = color.Hue + 68;
             sat = 0;
             lum = color.Lum;
-            if (hue > 240) hue -= 240;
+            if (hue > DevColor.HLSMAX) hue -= DevColor.HLSMAX;
             list.Add(DevColor.FromHLS(hue, sat, lum));
 
             return list;
