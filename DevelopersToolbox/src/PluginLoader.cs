@@ -147,14 +147,12 @@ namespace DevelopersToolbox
             {
                 return null;
             }
-            IPlugin plugin = CreatePlugin(pluginType);
-            return plugin;
+            return CreatePlugin(pluginType);
         }
 
         public IPage GetPage(IPlugin plugin, Guid pageGuid)
         {
-            IPage[] pages = plugin.Pages;
-            foreach (IPage page in pages)
+            foreach (IPage page in plugin.Pages)
             {
                 if (page.Guid == pageGuid)
                 {

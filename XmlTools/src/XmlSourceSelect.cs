@@ -39,18 +39,13 @@ namespace XmlTools
 		{
 			get
 			{
-				byte[] data;
 				if (_sourceSelectFileName.Checked)
 				{
-					data=File.ReadAllBytes(_sourceFileName.Text);
+					return File.ReadAllBytes(_sourceFileName.Text);
 				}
-				else
-				{
-					// Pasted text is encoded as UTF-8, the encoding the parser assumes without a
-					// declaration; a declaration of another encoding in the text may disagree.
-					data=Encoding.UTF8.GetBytes(_sourceXml.Text);
-				}
-				return data;
+				// Pasted text is encoded as UTF-8, the encoding the parser assumes without a
+				// declaration; a declaration of another encoding in the text may disagree.
+				return Encoding.UTF8.GetBytes(_sourceXml.Text);
 			}
 		}
 
@@ -62,8 +57,7 @@ namespace XmlTools
 		{
 			get
 			{
-				byte[] data = this.XmlData;
-				using (Stream s = new MemoryStream(data))
+				using (Stream s = new MemoryStream(XmlData))
 				{
 					XmlDocument doc = new XmlDocument();
 					// With no resolver, external DTDs and entities are not fetched while loading.
@@ -121,7 +115,7 @@ namespace XmlTools
 			_sourceSelectFileName = new RadioButton();
 			_sourceOpenFileDialog = new OpenFileDialog();
 			SuspendLayout();
-			_sourceXml.Anchor = (AnchorStyles)(AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right);
+			_sourceXml.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
 			_sourceXml.Font = new System.Drawing.Font("Courier New", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			_sourceXml.Location = new System.Drawing.Point(84, 30);
 			_sourceXml.Name = "_sourceXml";
@@ -129,7 +123,7 @@ namespace XmlTools
 			_sourceXml.TabIndex = 13;
 			_sourceXml.Text = "";
 			_sourceXml.Enter += new System.EventHandler(_sourceXml_Enter);
-			_sourceFileName.Anchor = (AnchorStyles)((AnchorStyles.Top | AnchorStyles.Left) | AnchorStyles.Right);
+			_sourceFileName.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
 			_sourceFileName.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
 			_sourceFileName.AutoCompleteSource = AutoCompleteSource.FileSystem;
 			_sourceFileName.FormattingEnabled = true;
@@ -146,7 +140,7 @@ namespace XmlTools
 			_sourceSelectXml.Text = "XML:";
 			_sourceSelectXml.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
 			_sourceSelectXml.UseVisualStyleBackColor = true;
-			_sourceFileNameBrowse.Anchor = (AnchorStyles)(AnchorStyles.Top | AnchorStyles.Right);
+			_sourceFileNameBrowse.Anchor = AnchorStyles.Top | AnchorStyles.Right;
 			_sourceFileNameBrowse.Location = new System.Drawing.Point(497, 3);
 			_sourceFileNameBrowse.Name = "_sourceFileNameBrowse";
 			_sourceFileNameBrowse.Size = new System.Drawing.Size(75, 23);
