@@ -43,7 +43,7 @@ namespace XmlTools
 			xpathGroupBox.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
 			xpathGroupBox.Controls.Add(_xpath);
 			xpathGroupBox.Location = new System.Drawing.Point(3, 3);
-			xpathGroupBox.Name = "groupBox2";
+			xpathGroupBox.Name = "xpathGroupBox";
 			xpathGroupBox.Size = new System.Drawing.Size(557, 50);
 			xpathGroupBox.TabIndex = 6;
 			xpathGroupBox.TabStop = false;
@@ -59,7 +59,7 @@ namespace XmlTools
 			sourceGroupBox.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
 			sourceGroupBox.Controls.Add(_sourceSelect);
 			sourceGroupBox.Location = new System.Drawing.Point(3, 59);
-			sourceGroupBox.Name = "groupBox1";
+			sourceGroupBox.Name = "sourceGroupBox";
 			sourceGroupBox.Size = new System.Drawing.Size(557, 97);
 			sourceGroupBox.TabIndex = 7;
 			sourceGroupBox.TabStop = false;
@@ -72,7 +72,7 @@ namespace XmlTools
 			resultsGroupBox.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
 			resultsGroupBox.Controls.Add(_results);
 			resultsGroupBox.Location = new System.Drawing.Point(3, 3);
-			resultsGroupBox.Name = "results";
+			resultsGroupBox.Name = "resultsGroupBox";
 			resultsGroupBox.Size = new System.Drawing.Size(557, 192);
 			resultsGroupBox.TabIndex = 5;
 			resultsGroupBox.TabStop = false;
